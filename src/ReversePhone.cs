@@ -27,13 +27,13 @@ namespace ReversePhone
                 e.PhoneNumber = value;
                 try
                 {
-                    ProApiLibrary.Api.Queries.PhoneQuery query = new ProApiLibrary.Api.Queries.PhoneQuery(value);
-                    ProApiLibrary.Api.Responses.Response<ProApiLibrary.Data.Entities.IPhone> response = client.FindPhones(query);
+                    PhoneQuery query = new PhoneQuery(value);
+                    ProApiLibrary.Api.Responses.Response<IPhone> response = client.FindPhones(query);
                     // A null or unsuccessful response leaves the entry with only its phone number
                     // set.
                     if (response != null && response.IsSuccess)
                     {
-                        foreach (ProApiLibrary.Data.Entities.IPhone phone in response.Results)
+                        foreach (IPhone phone in response.Results)
                         {
                             // Appeler l'affichage pour afficher l'ensemble des coordonnées disponibles
                             Utilitaires.DumpPhone(phone, e, 3, 0);
@@ -57,7 +57,7 @@ namespace ReversePhone
         // Retourner une structure en format XML
         public string ConvertToXml<T>(T obj)
         {
-            StringWriter stringwriter = new System.IO.StringWriter();
+            StringWriter stringwriter = new StringWriter();
             // XmlSerializer works from typeof(T), so T needs a public parameterless constructor.
             var serializer = new System.Xml.Serialization.XmlSerializer(typeof(T));
             serializer.Serialize(stringwriter, obj);
@@ -66,7 +66,7 @@ namespace ReversePhone
 
         public T ConvertToObject<T>(string xml)
         {
-            StringReader stringreader = new System.IO.StringReader(xml);
+            StringReader stringreader = new StringReader(xml);
             var serializer = new System.Xml.Serialization.XmlSerializer(typeof(T));
             return (T)serializer.Deserialize(stringreader);
         }
